@@ -4,8 +4,12 @@ using System.Reflection;
 
 namespace BRAMETIA.MK13_MOD7
 {
+	[BepInPlugin("BRAMETIA.MK13_MOD7", "MK13_MOD7", "1.0.0")]
 	public partial class MK13_MOD7Plugin : BaseUnityPlugin
 	{
+		private static readonly string BasePath;
+		internal new static BepInEx.Logging.ManualLogSource Logger;
+
 		static MK13_MOD7Plugin()
 		{
 			// BasePath is the plugin DLL's own folder, so the bundled content must sit beside the

@@ -8,8 +8,12 @@ using OtherLoader;
 
 namespace TalsaRa.MK13_MOD7;
 
+[BepInPlugin("TalsaRa.MK13_MOD7", "MK13_MOD7", "1.0.0")]
 public partial class MK13_MOD7Plugin : BaseUnityPlugin
 {
+    private static readonly string BasePath;
+    internal new static ManualLogSource Logger;
+
     static MK13_MOD7Plugin()
     {
         // Resolves the plugin's own folder, where the bundles sit.
