@@ -4,7 +4,6 @@ using BepInEx;
 using BepInEx.Logging;
 using HarmonyLib;
 using Sodalite.Api;
-using OtherLoader;
 
 namespace TalsaRa.MK13_MOD7;
 
