@@ -40,7 +40,7 @@ namespace OtherLoader
 {
 	public class OtherLoader
 	{
-		public static void RegisterDirectLoad(string folderPath, string guid, string dependancies, string loadFirst, string loadAny, string loadLast) => Console.WriteLine($"OtherLoader: {guid} loads {loadAny} from {folderPath}");
+		public static void RegisterDirectLoad(string folderPath, string guid, string dependencies, string loadFirst, string loadAny, string loadLast) => Console.WriteLine($"OtherLoader: {guid} loads {loadAny} from {folderPath}");
 	}
 }
 
